@@ -201,8 +201,8 @@ namespace DrasaRo
 			this.Close();		
 		}
 		/// <summary>
-		/// Every command handler calls these three hide methods first. Rows left visible by the
-		/// previous command therefore never carry over.
+		/// Every command handler calls these three hide methods first. Rows left visible, or boxes
+		/// left disabled, by the previous command therefore never carry over.
 		/// </summary>
 		private void AllButtonHide()
 		{
@@ -236,6 +236,11 @@ namespace DrasaRo
 			textBox4.Visible = false;
 			textBox5.Visible = false;
 			textBox6.Visible = false;	
+			textBox2.Enabled = true;
+			textBox3.Enabled = true;
+			textBox4.Enabled = true;
+			textBox5.Enabled = true;
+			textBox6.Enabled = true;
 		}
 		#region Windows Form Designer generated code
 		/// <summary>
@@ -892,7 +897,6 @@ namespace DrasaRo
 			this.la9.Visible = true;
 			this.la10.Text = "* Set Position correction mode";
 			this.la10.Visible = true;
-			// Enabled is not restored by the other command handlers shown here.
 			this.textBox5.Enabled = false;
 			
 			this.la11.Text = "n";
