@@ -38,6 +38,20 @@ namespace DrasaRo.Tests
 		}
 
 		[Fact]
+		public void MainWindowOpensSC504Setup()
+		{
+			using (Form1 main = Ui.StartMain())
+			{
+				main.MainMenuStrip.Items["sc504SetupToolStripMenuItem"].PerformClick();
+				using (Form setup = Application.OpenForms.OfType<SC504_ConfigForm>().Single())
+				{
+					Assert.True(setup.Visible);
+					Assert.NotNull(setup.Icon);
+				}
+			}
+		}
+
+		[Fact]
 		public void SaveWritesOneLineAndOpenReadsItBack()
 		{
 			using (SC504_ConfigForm form = Open())
