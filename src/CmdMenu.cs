@@ -823,7 +823,7 @@ namespace DrasaRo
 		}
 
 		/// <summary>
-		/// Sets the same labels and letters as Set Current.
+		/// One row, "j", the microsteps per full step.
 		/// </summary>
 		private void SetuMicrosteppingButton_Click(object sender, System.EventArgs e)
 		{
@@ -832,19 +832,12 @@ namespace DrasaRo
 			AllButtonHide();
 			AllTextBoxHide();
 			this.textBox1.Text = "";
-			this.textBox2.Text = "";
 			this.textBox1.Visible = true;
-			this.textBox2.Visible = true;
-			this.la1.Text = "m";
+			this.la1.Text = "j";
 			this.la1.Visible = true;
-			this.la2.Text = "* Run Current";
+			this.la2.Text = "* Microstep Resolution";
 			this.la2.Visible = true;
-			this.la3.Text = "h";
-			this.la3.Visible = true;
-			this.la4.Text = "* Hold Current";
-			this.la4.Visible = true;
 			this.but1.Visible = true;
-			this.but2.Visible = true;		
 		}
 
 		/// <summary>
@@ -1188,7 +1181,7 @@ namespace DrasaRo
 		}
 
 		/// <summary>
-		/// Allows 48 to 57 (top-row digit key codes), 96 to 105 (numeric keypad digits), 8
+		/// Allows 48 to 57 (top-row digits, without Shift), 96 to 105 (numeric keypad digits), 8
 		/// (Backspace) and Enter. Every other key code clears bNumber, so the following KeyPress
 		/// drops the character. The six KeyDown handlers are identical, so changes must be made to
 		/// all of them.
@@ -1198,9 +1191,9 @@ namespace DrasaRo
 			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			// The check uses key codes rather than characters, so it depends on the keyboard key
-			// and not on modifiers.
-			if((e.KeyValue < 48 || e.KeyValue > 57))
+			// The check uses key codes rather than characters, so Shift, which turns a digit key
+			// into a symbol, is refused.
+			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
 			{
 				bNumber = false;
 				if(e.KeyValue == 8 )
@@ -1227,7 +1220,7 @@ namespace DrasaRo
 			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if((e.KeyValue < 48 || e.KeyValue > 57))
+			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
 			{
 				bNumber = false;
 				if(e.KeyValue == 8 )
@@ -1294,7 +1287,7 @@ namespace DrasaRo
 			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if((e.KeyValue < 48 || e.KeyValue > 57))
+			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
 			{
 				bNumber = false;
 				if(e.KeyValue == 8 )
@@ -1321,7 +1314,7 @@ namespace DrasaRo
 			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if((e.KeyValue < 48 || e.KeyValue > 57))
+			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
 			{
 				bNumber = false;
 				if(e.KeyValue == 8 )
@@ -1348,7 +1341,7 @@ namespace DrasaRo
 			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if((e.KeyValue < 48 || e.KeyValue > 57))
+			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
 			{
 				bNumber = false;
 				if(e.KeyValue == 8 )
@@ -1375,7 +1368,7 @@ namespace DrasaRo
 			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if((e.KeyValue < 48 || e.KeyValue > 57))
+			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
 			{
 				bNumber = false;
 				if(e.KeyValue == 8 )

@@ -24,6 +24,13 @@ namespace DrasaRo.Tests
 				});
 				Assert.Equal(new[] { "m 50 /Run Current" }, Texts(main.CommandTreeView.Nodes));
 				Assert.Same(main.CommandTreeView.Nodes[0], main.CommandTreeView.SelectedNode);
+				Ui.NewCommand(main, m =>
+				{
+					Ui.Click(m, "SetuMicrosteppingButton");
+					Ui.Type(m, "textBox1", "16");
+					Ui.Click(m, "but1");
+				});
+				Assert.Equal("j 16 /Microstep Resolution", main.CommandTreeView.Nodes[1].Text);
 			}
 		}
 
