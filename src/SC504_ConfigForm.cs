@@ -41,8 +41,8 @@ namespace DrasaRo
             global_cmd_i = 0;
         }
         /// <summary>
-        /// The selected port must be among the current system ports. Pressing again closes it. Open
-        /// can throw if the port is busy, and nothing here catches that.
+        /// The selected port must be among the current system ports. Pressing again closes it. A port
+        /// that can't be opened, for example one in use, shows "Port is not opened".
         /// </summary>
         private void SC504_connect_button_Click(object sender, EventArgs e)
         {
@@ -66,8 +66,15 @@ namespace DrasaRo
                         SC504_serialPort.StopBits = StopBits.One;
                         SC504_serialPort.Handshake = Handshake.None;
                         
-                        SC504_serialPort.Open();
-                        SC504_connect_button.Text = "Connected";
+                        try
+                        {
+                            SC504_serialPort.Open();
+                            SC504_connect_button.Text = "Connected";
+                        }
+                        catch (Exception)
+                        {
+                            msg_not_opened();
+                        }
                     }
                     break;
                 }
@@ -310,10 +317,8 @@ namespace DrasaRo
             {
                 for(int i=0;i<6;++i)
                 {
-                    // Substring throws if a piece is empty, or if it is longer than its command.
-                    // Extra or garbled replies can therefore throw on the UI thread instead of
-                    // returning false.
-                    if (cmd_string_list[i].Substring(1).CompareTo(CmdStrings[i].Substring(1, cmd_string_list[i].Length-1)) != 0)
+                    // A piece that is empty, or longer than its command, fails.
+                    if (cmd_string_list[i].Length == 0 || cmd_string_list[i].Length > CmdStrings[i].Length || cmd_string_list[i].Substring(1).CompareTo(CmdStrings[i].Substring(1, cmd_string_list[i].Length-1)) != 0)
                         is_data_OK = false;
                 }
                
@@ -440,7 +445,7 @@ namespace DrasaRo
         /// Builds the six commands in a fixed order: run current, hold current, decay, step edge,
         /// dir edge, then SD last. The stored values are therefore the ones just sent. Writing
         /// starts from the first timer tick, not here. This method never checks that the port
-        /// exists or is open.
+        /// exists or is open: SC504_SetAll_button_Click does.
         /// </summary>
         private void SC504_SetAll()
         {
@@ -470,16 +475,25 @@ namespace DrasaRo
 
         /// <summary>
         /// Raised on a serial port worker thread, not the UI thread. It appends to the same string
-        /// the timer reads and the buttons reset, with no lock.
+        /// the timer reads and the buttons reset, so the append is retried if the string changed
+        /// meanwhile: no bytes are lost and a reset is not undone.
         /// </summary>
         private void SC504_serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            SC504_receivedString += SC504_serialPort.ReadExisting();
+            string data = SC504_serialPort.ReadExisting(), old;
+            do old = SC504_receivedString;
+            while (!ReferenceEquals(System.Threading.Interlocked.CompareExchange(ref SC504_receivedString, old + data, old), old));
         }
 
         private void SC504_SetAll_button_Click(object sender, EventArgs e)
         {
-            SC504_SetAll();
+            if (IsSerialExist())
+            {
+                if (SC504_serialPort.IsOpen)
+                    SC504_SetAll();
+                else
+                    msg_not_opened();
+            }
         }
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -553,7 +567,7 @@ namespace DrasaRo
             string[] split_str;
 
             // A null line from an empty file throws here. openToolStripMenuItem_Click catches that
-            // without a message.
+            // and shows "Format is wrong".
             if (String.Compare(str, ":", true) != 0)
             {
                 str = str.Substring(1);
@@ -620,7 +634,7 @@ namespace DrasaRo
         }
         /// <summary>
         /// Only the first line of the file is read. If parsing throws, the reader is disposed and
-        /// no message is shown.
+        /// "Format is wrong" is shown.
         /// </summary>
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -644,6 +658,7 @@ namespace DrasaRo
                     catch (Exception)
                     {
                         sr.Dispose();
+                        msg_txt_format_wrong();
                     }
                 }
             }

@@ -159,6 +159,7 @@ namespace DrasaRo.Tests
 				Assert.Equal(SerialPort.GetPortNames(), ports.Items.Cast<string>());
 				Assert.NotEmpty(ports.Items);
 				Assert.Equal("Port is not opened", Ui.MessageOf(() => Ui.Click(form, "RI_button")));
+				Assert.Equal("Port is not opened", Ui.MessageOf(() => Ui.Click(form, "SC504_SetAll_button")));
 			}
 		}
 	}
