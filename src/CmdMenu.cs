@@ -141,8 +141,7 @@ namespace DrasaRo
 				if(textBox2.Text.Length>0) sName = la3.Text + " " + textBox2.Text + " /" + la4.Text.Substring(2);
 				else
 				{
-					string space = " ";
-					sName = la3.Text + space + "1" + space + "/" + la4.Text.Substring(2);
+					sName = la3.Text + " " + "1" + " /" + la4.Text.Substring(2);
 				}
 				node.Nodes.Add(sName);
 				// Expanded so the two new children are visible at once.
@@ -1181,22 +1180,21 @@ namespace DrasaRo
 		}
 
 		/// <summary>
-		/// Allows 48 to 57 (top-row digits, without Shift), 96 to 105 (numeric keypad digits), 8
-		/// (Backspace) and Enter. Every other key code clears bNumber, so the following KeyPress
+		/// Allows D0 to D9 (top-row digits, without Shift), NumPad0 to NumPad9 (numeric keypad
+		/// digits), Back and Enter. Every other key code clears bNumber, so the following KeyPress
 		/// drops the character. The six KeyDown handlers are identical, so changes must be made to
 		/// all of them.
 		/// </summary>
 		private void textBox1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
 			// The check uses key codes rather than characters, so Shift, which turns a digit key
 			// into a symbol, is refused.
-			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
+			if(e.Shift || e.KeyValue < (int) Keys.D0 || e.KeyValue > (int) Keys.D9)
 			{
 				bNumber = false;
-				if(e.KeyValue == 8 )
+				if(e.KeyValue == (int) Keys.Back)
 				{
 					bNumber = true;
 				}
@@ -1207,7 +1205,7 @@ namespace DrasaRo
 					{
 						bNumber = true;
 					}
-					if(e.KeyValue >= 96 && e.KeyValue <= 105)
+					if(e.KeyValue >= (int) Keys.NumPad0 && e.KeyValue <= (int) Keys.NumPad9)
 					{
 						bNumber = true;
 					}
@@ -1217,13 +1215,12 @@ namespace DrasaRo
 
 		private void textBox2_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
+			if(e.Shift || e.KeyValue < (int) Keys.D0 || e.KeyValue > (int) Keys.D9)
 			{
 				bNumber = false;
-				if(e.KeyValue == 8 )
+				if(e.KeyValue == (int) Keys.Back)
 				{
 					bNumber = true;
 				}
@@ -1234,7 +1231,7 @@ namespace DrasaRo
 					{
 						bNumber = true;
 					}
-					if(e.KeyValue >= 96 && e.KeyValue <= 105)
+					if(e.KeyValue >= (int) Keys.NumPad0 && e.KeyValue <= (int) Keys.NumPad9)
 					{
 						bNumber = true;
 					}
@@ -1284,13 +1281,12 @@ namespace DrasaRo
 
 		private void textBox3_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
+			if(e.Shift || e.KeyValue < (int) Keys.D0 || e.KeyValue > (int) Keys.D9)
 			{
 				bNumber = false;
-				if(e.KeyValue == 8 )
+				if(e.KeyValue == (int) Keys.Back)
 				{
 					bNumber = true;
 				}
@@ -1301,7 +1297,7 @@ namespace DrasaRo
 					{
 						bNumber = true;
 					}
-					if(e.KeyValue >= 96 && e.KeyValue <= 105)
+					if(e.KeyValue >= (int) Keys.NumPad0 && e.KeyValue <= (int) Keys.NumPad9)
 					{
 						bNumber = true;
 					}
@@ -1311,13 +1307,12 @@ namespace DrasaRo
 
 		private void textBox4_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
+			if(e.Shift || e.KeyValue < (int) Keys.D0 || e.KeyValue > (int) Keys.D9)
 			{
 				bNumber = false;
-				if(e.KeyValue == 8 )
+				if(e.KeyValue == (int) Keys.Back)
 				{
 					bNumber = true;
 				}
@@ -1328,7 +1323,7 @@ namespace DrasaRo
 					{
 						bNumber = true;
 					}
-					if(e.KeyValue >= 96 && e.KeyValue <= 105)
+					if(e.KeyValue >= (int) Keys.NumPad0 && e.KeyValue <= (int) Keys.NumPad9)
 					{
 						bNumber = true;
 					}
@@ -1338,13 +1333,12 @@ namespace DrasaRo
 
 		private void textBox5_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
+			if(e.Shift || e.KeyValue < (int) Keys.D0 || e.KeyValue > (int) Keys.D9)
 			{
 				bNumber = false;
-				if(e.KeyValue == 8 )
+				if(e.KeyValue == (int) Keys.Back)
 				{
 					bNumber = true;
 				}
@@ -1355,7 +1349,7 @@ namespace DrasaRo
 					{
 						bNumber = true;
 					}
-					if(e.KeyValue >= 96 && e.KeyValue <= 105)
+					if(e.KeyValue >= (int) Keys.NumPad0 && e.KeyValue <= (int) Keys.NumPad9)
 					{
 						bNumber = true;
 					}
@@ -1365,13 +1359,12 @@ namespace DrasaRo
 
 		private void textBox6_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			TextBox txtNumb = (TextBox)sender;
 			bNumber = true;
 			
-			if(e.Shift || e.KeyValue < 48 || e.KeyValue > 57)
+			if(e.Shift || e.KeyValue < (int) Keys.D0 || e.KeyValue > (int) Keys.D9)
 			{
 				bNumber = false;
-				if(e.KeyValue == 8 )
+				if(e.KeyValue == (int) Keys.Back)
 				{
 					bNumber = true;
 				}
@@ -1382,7 +1375,7 @@ namespace DrasaRo
 					{
 						bNumber = true;
 					}
-					if(e.KeyValue >= 96 && e.KeyValue <= 105)
+					if(e.KeyValue >= (int) Keys.NumPad0 && e.KeyValue <= (int) Keys.NumPad9)
 					{
 						bNumber = true;
 					}
