@@ -40,12 +40,12 @@ namespace DrasaRo
             this.addr_label = new System.Windows.Forms.Label();
             this.addr1_comboBox = new System.Windows.Forms.ComboBox();
             this.pf_set_button = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
+            this.FR_button = new System.Windows.Forms.Button();
             this.FR_label = new System.Windows.Forms.Label();
             this.PF_label = new System.Windows.Forms.Label();
             this.SD_button = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.step_edge_button = new System.Windows.Forms.Button();
+            this.dir_edge_button = new System.Windows.Forms.Button();
             this.PF_comboBox = new System.Windows.Forms.ComboBox();
             this.SC504_tabControl = new System.Windows.Forms.TabControl();
             this.SC504_SetAll_button = new System.Windows.Forms.Button();
@@ -139,12 +139,12 @@ namespace DrasaRo
             this.tabPage2.Controls.Add(this.addr_label);
             this.tabPage2.Controls.Add(this.addr1_comboBox);
             this.tabPage2.Controls.Add(this.pf_set_button);
-            this.tabPage2.Controls.Add(this.button4);
+            this.tabPage2.Controls.Add(this.FR_button);
             this.tabPage2.Controls.Add(this.FR_label);
             this.tabPage2.Controls.Add(this.PF_label);
             this.tabPage2.Controls.Add(this.SD_button);
-            this.tabPage2.Controls.Add(this.button3);
-            this.tabPage2.Controls.Add(this.button2);
+            this.tabPage2.Controls.Add(this.step_edge_button);
+            this.tabPage2.Controls.Add(this.dir_edge_button);
             this.tabPage2.Controls.Add(this.PF_comboBox);
             this.tabPage2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tabPage2.Location = new System.Drawing.Point(4, 25);
@@ -377,15 +377,15 @@ namespace DrasaRo
             this.pf_set_button.UseVisualStyleBackColor = true;
             this.pf_set_button.Click += new System.EventHandler(this.pf_set_button_Click);
             // 
-            // button4
+            // FR_button
             // 
-            this.button4.Location = new System.Drawing.Point(217, 15);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(134, 27);
-            this.button4.TabIndex = 6;
-            this.button4.Text = "Read Revision";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.FR_button.Location = new System.Drawing.Point(217, 15);
+            this.FR_button.Name = "FR_button";
+            this.FR_button.Size = new System.Drawing.Size(134, 27);
+            this.FR_button.TabIndex = 6;
+            this.FR_button.Text = "Read Revision";
+            this.FR_button.UseVisualStyleBackColor = true;
+            this.FR_button.Click += new System.EventHandler(this.FR_button_Click);
             // 
             // FR_label
             // 
@@ -415,25 +415,25 @@ namespace DrasaRo
             this.SD_button.UseVisualStyleBackColor = true;
             this.SD_button.Click += new System.EventHandler(this.SD_button_Click);
             // 
-            // button3
+            // step_edge_button
             // 
-            this.button3.Location = new System.Drawing.Point(83, 220);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(179, 27);
-            this.button3.TabIndex = 2;
-            this.button3.Text = "Step -Rising sensing";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.step_edge_button.Location = new System.Drawing.Point(83, 220);
+            this.step_edge_button.Name = "step_edge_button";
+            this.step_edge_button.Size = new System.Drawing.Size(179, 27);
+            this.step_edge_button.TabIndex = 2;
+            this.step_edge_button.Text = "Step -Rising sensing";
+            this.step_edge_button.UseVisualStyleBackColor = true;
+            this.step_edge_button.Click += new System.EventHandler(this.step_edge_button_Click);
             // 
-            // button2
+            // dir_edge_button
             // 
-            this.button2.Location = new System.Drawing.Point(83, 260);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(179, 27);
-            this.button2.TabIndex = 1;
-            this.button2.Text = "Dir - Rising sensing";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.dir_edge_button.Location = new System.Drawing.Point(83, 260);
+            this.dir_edge_button.Name = "dir_edge_button";
+            this.dir_edge_button.Size = new System.Drawing.Size(179, 27);
+            this.dir_edge_button.TabIndex = 1;
+            this.dir_edge_button.Text = "Dir - Rising sensing";
+            this.dir_edge_button.UseVisualStyleBackColor = true;
+            this.dir_edge_button.Click += new System.EventHandler(this.dir_edge_button_Click);
             // 
             // PF_comboBox
             // 
@@ -510,12 +510,12 @@ namespace DrasaRo
         private System.IO.Ports.SerialPort SC504_serialPort;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.Button pf_set_button;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button FR_button;
         private System.Windows.Forms.Label FR_label;
         private System.Windows.Forms.Label PF_label;
         private System.Windows.Forms.Button SD_button;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button step_edge_button;
+        private System.Windows.Forms.Button dir_edge_button;
         private System.Windows.Forms.ComboBox PF_comboBox;
         private System.Windows.Forms.TabControl SC504_tabControl;
         private System.Windows.Forms.Button addr_button;

@@ -85,7 +85,7 @@ namespace DrasaRo
         /// Reads the firmware revision. The reply is not compared with the command. It is shown
         /// only if it contains "SC".
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        private void FR_button_Click(object sender, EventArgs e)
         {
             if (IsSerialExist())
             {
@@ -199,17 +199,17 @@ namespace DrasaRo
                     msg_not_opened();
             }
         }
-        private void button3_Click(object sender, EventArgs e)
+        private void step_edge_button_Click(object sender, EventArgs e)
         {
             // Only the button text holds the edge setting. Every sender and the file writer test
             // it for "Rising". Changing these strings changes the value sent.
-            if (button3.Text.Contains("Rising")) button3.Text = "Step - Falling sensing";
-            else button3.Text = "Step - Rising sensing";
+            if (step_edge_button.Text.Contains("Rising")) step_edge_button.Text = "Step - Falling sensing";
+            else step_edge_button.Text = "Step - Rising sensing";
         }
-        private void button2_Click(object sender, EventArgs e)
+        private void dir_edge_button_Click(object sender, EventArgs e)
         {
-            if (button2.Text.Contains("Rising")) button2.Text = "Dir - Falling sensing";
-            else button2.Text = "Dir - Rising sensing";
+            if (dir_edge_button.Text.Contains("Rising")) dir_edge_button.Text = "Dir - Falling sensing";
+            else dir_edge_button.Text = "Dir - Rising sensing";
         }
         private void load_button_Click(object sender, EventArgs e)
         {
@@ -340,7 +340,7 @@ namespace DrasaRo
                     // "Rising" is sent as 1 and "Falling" as 0. The same mapping is used for DS,
                     // in Set All and in settings files.
                     global_cmd_string = "#" + addr1_comboBox.Text + "SS";
-                    if(button3.Text.Contains("Rising"))
+                    if(step_edge_button.Text.Contains("Rising"))
                     global_cmd_string += "1\r\n";
                     else
                     global_cmd_string += "0\r\n";
@@ -363,7 +363,7 @@ namespace DrasaRo
                     global_cmd_i = 5;
                     global_cmd_string = "#" + addr1_comboBox.Text + "DS";
                     SC504_receivedString = "";
-                    if (button2.Text.Contains("Rising"))
+                    if (dir_edge_button.Text.Contains("Rising"))
                         global_cmd_string += "1\r\n";
                     else
                         global_cmd_string += "0\r\n";
@@ -456,11 +456,11 @@ namespace DrasaRo
             CmdStrings[0] = str + "RI" + RI_comboBox.Text + "\r\n";
             CmdStrings[1] = str + "HI" + hold_comboBox.Text + "\r\n";
             CmdStrings[2] = str + "PF" + Convert.ToString(PF_comboBox.SelectedIndex) + "\r\n";
-            if (button3.Text.Contains("Rising"))
+            if (step_edge_button.Text.Contains("Rising"))
                 CmdStrings[3] = str + "SS1" + "\r\n";
             else
                 CmdStrings[3] = str + "SS0" + "\r\n";
-            if (button2.Text.Contains("Rising"))
+            if (dir_edge_button.Text.Contains("Rising"))
                 CmdStrings[4] = str + "DS1" + "\r\n";
             else
                 CmdStrings[4] = str + "DS0" + "\r\n";
@@ -537,11 +537,11 @@ namespace DrasaRo
                     buf += "0 ";
                     break;
             }
-            if (button3.Text.Contains("Rising"))
+            if (step_edge_button.Text.Contains("Rising"))
                 buf += "1 ";
             else
                 buf += "0 ";
-            if (button2.Text.Contains("Rising"))
+            if (dir_edge_button.Text.Contains("Rising"))
                 buf += "1 \r\n";
             else
                 buf += "0 \r\n";
@@ -608,15 +608,15 @@ namespace DrasaRo
                     if (split_str[4].Length == 1)
                     {
                         if (Convert.ToInt16(split_str[4]) == 1)
-                            button3.Text = "Step - Rising sensing";
+                            step_edge_button.Text = "Step - Rising sensing";
                         else
-                            button3.Text = "Step - Falling sensing";
+                            step_edge_button.Text = "Step - Falling sensing";
                         if (split_str[5].Length == 1)
                         {
                             if (Convert.ToInt16(split_str[5]) == 1)
-                                button2.Text = "Dir - Rising sensing";
+                                dir_edge_button.Text = "Dir - Rising sensing";
                             else
-                                button2.Text = "Dir - Falling sensing";
+                                dir_edge_button.Text = "Dir - Falling sensing";
                         }
                         else
                             msg_txt_format_wrong();

@@ -62,7 +62,7 @@ namespace DrasaRo.Tests
 				Ui.Find<ComboBox>(form, "RI_comboBox").Text = "3000";
 				Ui.Find<ComboBox>(form, "hold_comboBox").Text = "1500";
 				Ui.Find<ComboBox>(form, "PF_comboBox").SelectedIndex = 0;
-				Ui.Click(form, "button3");
+				Ui.Click(form, "step_edge_button");
 				string saved = Saved(form);
 				Assert.Equal("/C 3000 1500 0 0 1 \r\n", saved);
 
@@ -89,15 +89,15 @@ namespace DrasaRo.Tests
 		{
 			using (SC504_ConfigForm form = Open())
 			{
-				Ui.Click(form, "button3");
-				Ui.Click(form, "button2");
-				Assert.Equal("Step - Falling sensing", Ui.Find<Button>(form, "button3").Text);
-				Assert.Equal("Dir - Falling sensing", Ui.Find<Button>(form, "button2").Text);
+				Ui.Click(form, "step_edge_button");
+				Ui.Click(form, "dir_edge_button");
+				Assert.Equal("Step - Falling sensing", Ui.Find<Button>(form, "step_edge_button").Text);
+				Assert.Equal("Dir - Falling sensing", Ui.Find<Button>(form, "dir_edge_button").Text);
 				Assert.EndsWith(" 0 0 \r\n", Saved(form));
-				Ui.Click(form, "button3");
-				Ui.Click(form, "button2");
-				Assert.Equal("Step - Rising sensing", Ui.Find<Button>(form, "button3").Text);
-				Assert.Equal("Dir - Rising sensing", Ui.Find<Button>(form, "button2").Text);
+				Ui.Click(form, "step_edge_button");
+				Ui.Click(form, "dir_edge_button");
+				Assert.Equal("Step - Rising sensing", Ui.Find<Button>(form, "step_edge_button").Text);
+				Assert.Equal("Dir - Rising sensing", Ui.Find<Button>(form, "dir_edge_button").Text);
 			}
 		}
 
